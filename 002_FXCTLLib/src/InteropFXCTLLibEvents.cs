@@ -54,6 +54,29 @@ namespace FXCTLLib
    }
 
    /// <summary>
+   /// The .NET face of _DFXCTLEvents: adding a handler on the COM object makes the runtime create
+   /// the provider named below with that object, and the provider advises a sink for it.
+   /// </summary>
+   [ ComEventInterface ( typeof ( _DFXCTLEvents ) , typeof ( _DFXCTLEvents_EventProvider ) ) ]
+
+   [ TypeLibType ( ( short ) 16 ) ]
+
+   [ ComVisible ( false ) ]
+
+   public interface _DFXCTLEvents_Event
+   {
+      event _DFXCTLEvents_FX6ev_WriteTextEventHandler FX6ev_WriteText ;
+
+      event _DFXCTLEvents_FX6ev_SetXKoordinateEventHandler FX6ev_SetXKoordinate ;
+
+      event _DFXCTLEvents_FX6ev_SetYKoordinateEventHandler FX6ev_SetYKoordinate ;
+
+      event _DFXCTLEvents_FX6ev_SetZKoordinateEventHandler FX6ev_SetZKoordinate ;
+
+      event _DFXCTLEvents_FX6ev_WriteOptionsEventHandler FX6ev_WriteOptions ;
+   }
+
+   /// <summary>
    /// ClassInterface None means COM reaches this sink only through _DFXCTLEvents, whose dispatch
    /// IDs route each callback.
    /// </summary>

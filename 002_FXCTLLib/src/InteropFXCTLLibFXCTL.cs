@@ -126,6 +126,19 @@ namespace FXCTLLib
 
    }
 
+   /// <summary>
+   /// The coclass interface: new FXCTL ( ) creates FXCTLClass, the control itself.
+   /// </summary>
+   [ CoClass ( typeof ( FXCTLClass ) ) ]
+
+   [ ComImport ( ) ]
+
+   [ Guid ( "22DDB41D-485D-45E9-B12C-071AAE1AA10B" ) ]
+
+   public interface FXCTL : _DFXCTL , _DFXCTLEvents_Event
+   {
+   }
+
    [ ClassInterface ( ( short ) 0 ) ]
 
    [ ComSourceInterfaces ( "FXCTLLib._DFXCTLEvents\0\0" ) ]
@@ -225,6 +238,16 @@ namespace FXCTLLib
       [ MethodImpl ( MethodImplOptions . PreserveSig | MethodImplOptions . InternalCall ) ]
 
       extern public virtual short FX6_GetViewGlobalIndex ( short pvViewLocalIndex ) ;
+
+      extern public virtual event _DFXCTLEvents_FX6ev_WriteTextEventHandler FX6ev_WriteText ;
+
+      extern public virtual event _DFXCTLEvents_FX6ev_SetXKoordinateEventHandler FX6ev_SetXKoordinate ;
+
+      extern public virtual event _DFXCTLEvents_FX6ev_SetYKoordinateEventHandler FX6ev_SetYKoordinate ;
+
+      extern public virtual event _DFXCTLEvents_FX6ev_SetZKoordinateEventHandler FX6ev_SetZKoordinate ;
+
+      extern public virtual event _DFXCTLEvents_FX6ev_WriteOptionsEventHandler FX6ev_WriteOptions ;
 
    }
 }
