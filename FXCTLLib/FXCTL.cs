@@ -8,16 +8,16 @@ namespace FXCTLLib
 
 
    /// <summary>
-   /// Dispatch interface (InterfaceType 2), so every call goes through IDispatch::Invoke by DispId.
+   /// Dispatch interface, so every call goes through IDispatch::Invoke by DispId.
    /// Changing a DispId here breaks the call at run time, not at compile time.
    /// </summary>
-   [ TypeLibType ( ( short ) 4096 ) ]
+   [ TypeLibType ( TypeLibTypeFlags . FDispatchable ) ]
 
    [ ComImport ( ) ]
 
    [ Guid ( "22DDB41D-485D-45E9-B12C-071AAE1AA10B" ) ]
 
-   [ InterfaceType ( ( short ) 2 ) ]
+   [ InterfaceType ( ComInterfaceType . InterfaceIsIDispatch ) ]
 
    public interface _DFXCTL
    {
@@ -139,7 +139,7 @@ namespace FXCTLLib
    {
    }
 
-   [ ClassInterface ( ( short ) 0 ) ]
+   [ ClassInterface ( ClassInterfaceType . None ) ]
 
    [ ComSourceInterfaces ( "FXCTLLib._DFXCTLEvents\0\0" ) ]
 

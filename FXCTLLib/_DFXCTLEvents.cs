@@ -11,13 +11,13 @@ namespace FXCTLLib
    /// Dispatch-only source interface. The control raises events by DispId, so the numbers 1 to 5
    /// must match the control's type library, while member order and names do not matter.
    /// </summary>
-   [ TypeLibType ( ( short ) 4096 ) ]
+   [ TypeLibType ( TypeLibTypeFlags . FDispatchable ) ]
 
    [ ComImport ( ) ]
 
    [ Guid ( "BC9D394B-1FDD-4070-A783-1A310A3C7663" ) ]
 
-   [ InterfaceType ( ( short ) 2 ) ]
+   [ InterfaceType ( ComInterfaceType . InterfaceIsIDispatch ) ]
 
    public interface _DFXCTLEvents
    {
@@ -59,7 +59,7 @@ namespace FXCTLLib
    /// </summary>
    [ ComEventInterface ( typeof ( _DFXCTLEvents ) , typeof ( _DFXCTLEvents_EventProvider ) ) ]
 
-   [ TypeLibType ( ( short ) 16 ) ]
+   [ TypeLibType ( TypeLibTypeFlags . FHidden ) ]
 
    [ ComVisible ( false ) ]
 
