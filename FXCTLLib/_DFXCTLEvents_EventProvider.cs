@@ -15,12 +15,10 @@ namespace FXCTLLib
 
         private void Init()
         {
-            System.Runtime.InteropServices.UCOMIConnectionPoint pCP = null;
             // Identifies the event interface whose connection point is requested from the
             // container.
-            System.Guid g = new System.Guid(new byte[] { 75, 57, 157, 188, 221, 31, 112, 64, 167, 131, 26, 49, 10, 60, 118, 99 });
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = pCP;
+            System.Guid eventInterfaceId = typeof(_DFXCTLEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out m_ConnectionPoint);
             // A fresh list is needed because the last removal sets the list to null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
