@@ -36,13 +36,11 @@ namespace FXCTLLib
                     this.Init();
                 }
                 FXCTLLib._DFXCTLEvents_SinkHelper sinkHelper = new FXCTLLib._DFXCTLEvents_SinkHelper();
-                int cookie = 0;
                 // Every handler gets its own sink object and its own Advise cookie, even if the
                 // same handler is added twice. Two adds therefore need two removes.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 // The cookie is the only key Unadvise accepts. Losing it leaves that sink
                 // connected to the component.
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FX6ev_WriteOptionsDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -94,9 +92,7 @@ namespace FXCTLLib
                     this.Init();
                 }
                 FXCTLLib._DFXCTLEvents_SinkHelper sinkHelper = new FXCTLLib._DFXCTLEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FX6ev_SetZKoordinateDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -138,9 +134,7 @@ namespace FXCTLLib
                     this.Init();
                 }
                 FXCTLLib._DFXCTLEvents_SinkHelper sinkHelper = new FXCTLLib._DFXCTLEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FX6ev_SetYKoordinateDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -182,9 +176,7 @@ namespace FXCTLLib
                     this.Init();
                 }
                 FXCTLLib._DFXCTLEvents_SinkHelper sinkHelper = new FXCTLLib._DFXCTLEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FX6ev_SetXKoordinateDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -226,9 +218,7 @@ namespace FXCTLLib
                     this.Init();
                 }
                 FXCTLLib._DFXCTLEvents_SinkHelper sinkHelper = new FXCTLLib._DFXCTLEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FX6ev_WriteTextDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
