@@ -20,34 +20,24 @@ namespace AxFXCTLLib {
         }
         
         public virtual void FX6ev_WriteOptions(string pvOptions) {
-            _DFXCTLEvents_FX6ev_WriteOptionsEvent e;
-            e =  new _DFXCTLEvents_FX6ev_WriteOptionsEvent(pvOptions);
             // The hosting control, not this sink, is the sender application handlers see.
-            parent.RaiseOnFX6ev_WriteOptions(parent, e);
+            parent.RaiseOnFX6ev_WriteOptions(parent, new _DFXCTLEvents_FX6ev_WriteOptionsEvent(pvOptions));
         }
         
         public virtual void FX6ev_SetZKoordinate(string pvZKoordinate) {
-            _DFXCTLEvents_FX6ev_SetZKoordinateEvent e;
-            e =  new _DFXCTLEvents_FX6ev_SetZKoordinateEvent(pvZKoordinate);
-            parent.RaiseOnFX6ev_SetZKoordinate(parent, e);
+            parent.RaiseOnFX6ev_SetZKoordinate(parent, new _DFXCTLEvents_FX6ev_SetZKoordinateEvent(pvZKoordinate));
         }
         
         public virtual void FX6ev_SetYKoordinate(string pvYKoordinate) {
-            _DFXCTLEvents_FX6ev_SetYKoordinateEvent e;
-            e =  new _DFXCTLEvents_FX6ev_SetYKoordinateEvent(pvYKoordinate);
-            parent.RaiseOnFX6ev_SetYKoordinate(parent, e);
+            parent.RaiseOnFX6ev_SetYKoordinate(parent, new _DFXCTLEvents_FX6ev_SetYKoordinateEvent(pvYKoordinate));
         }
         
         public virtual void FX6ev_SetXKoordinate(string pvXKoordinate) {
-            _DFXCTLEvents_FX6ev_SetXKoordinateEvent e;
-            e =  new _DFXCTLEvents_FX6ev_SetXKoordinateEvent(pvXKoordinate);
-            parent.RaiseOnFX6ev_SetXKoordinate(parent, e);
+            parent.RaiseOnFX6ev_SetXKoordinate(parent, new _DFXCTLEvents_FX6ev_SetXKoordinateEvent(pvXKoordinate));
         }
         
         public virtual void FX6ev_WriteText(string pvText) {
-            _DFXCTLEvents_FX6ev_WriteTextEvent e;
-            e =  new _DFXCTLEvents_FX6ev_WriteTextEvent(pvText);
-            parent.RaiseOnFX6ev_WriteText(parent, e);
+            parent.RaiseOnFX6ev_WriteText(parent, new _DFXCTLEvents_FX6ev_WriteTextEvent(pvText));
         }
     }
 }
