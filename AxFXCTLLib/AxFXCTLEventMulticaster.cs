@@ -1,9 +1,6 @@
 #pragma warning disable 1591
 
 namespace AxFXCTLLib {
-    using System.Drawing.Design;
-    using System.Windows.Forms;
-
     /// <summary>
     /// Event sink for the embedded component; each handler wraps its string argument and forwards
     /// it to the hosting control.

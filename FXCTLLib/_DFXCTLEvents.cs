@@ -2,7 +2,6 @@ namespace FXCTLLib
 {
    using System.Runtime.InteropServices;
    using System.Runtime.CompilerServices;
-   using System;
 
 
 

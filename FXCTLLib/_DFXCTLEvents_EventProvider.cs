@@ -1,7 +1,5 @@
 namespace FXCTLLib
 {
-    using System.Security.Permissions;
-
     internal sealed partial class _DFXCTLEvents_EventProvider : _DFXCTLEvents_Event, System.IDisposable
     {
         /// <summary>
