@@ -92,11 +92,7 @@ namespace FXCTLLib
          if ( m_FX6ev_WriteOptionsDelegate != null )
          {
             m_FX6ev_WriteOptionsDelegate ( pvOptions ) ;
-
-            return ;
          }
-
-         return ;
       }
 
       public _DFXCTLEvents_FX6ev_SetZKoordinateEventHandler m_FX6ev_SetZKoordinateDelegate ;
@@ -106,11 +102,7 @@ namespace FXCTLLib
          if ( m_FX6ev_SetZKoordinateDelegate != null )
          {
             m_FX6ev_SetZKoordinateDelegate ( pvZKoordinate ) ;
-
-            return ;
          }
-
-         return ;
       }
 
       public _DFXCTLEvents_FX6ev_SetYKoordinateEventHandler m_FX6ev_SetYKoordinateDelegate ;
@@ -120,11 +112,7 @@ namespace FXCTLLib
          if ( m_FX6ev_SetYKoordinateDelegate != null )
          {
             m_FX6ev_SetYKoordinateDelegate ( pvYKoordinate ) ;
-
-            return ;
          }
-
-         return ;
       }
 
       public _DFXCTLEvents_FX6ev_SetXKoordinateEventHandler m_FX6ev_SetXKoordinateDelegate ;
@@ -134,11 +122,7 @@ namespace FXCTLLib
          if ( m_FX6ev_SetXKoordinateDelegate != null )
          {
             m_FX6ev_SetXKoordinateDelegate ( pvXKoordinate ) ;
-
-            return ;
          }
-
-         return ;
       }
 
       public _DFXCTLEvents_FX6ev_WriteTextEventHandler m_FX6ev_WriteTextDelegate ;
@@ -148,11 +132,7 @@ namespace FXCTLLib
          if ( m_FX6ev_WriteTextDelegate != null )
          {
             m_FX6ev_WriteTextDelegate ( pvText ) ;
-
-            return ;
          }
-
-         return ;
       }
 
       /// <summary>
