@@ -148,7 +148,7 @@ namespace FXCTLLib
 
    [ Guid ( "56D9D6B0-D89A-48FF-B051-4EA30F779779" ) ]
 
-   public partial class FXCTLClass : _DFXCTL, FXCTL, _DFXCTLEvents_Event
+   public class FXCTLClass : _DFXCTL, FXCTL, _DFXCTLEvents_Event
    {
       /// <summary>
       /// These extern members carry no managed body. The runtime forwards each call by the DispId
